@@ -7,6 +7,7 @@ using GARDENOR.Calibration.Base.Model;
 using GARDENOR.Calibration.Base.CalibrationProcess.Model.Lyra;
 using GARDENOR.MaxSign.HAL.Interface;
 using GARDENOR.MaxSign.HAL.Interface.Common;
+using GARDENOR.MaxSign.HAL.Interface.ErrorCode;
 using GARDENOR.MaxSign.HAL.Interface.Utility;
 using System;
 using System.Collections.Generic;
