@@ -5,6 +5,7 @@ using GARDENOR.Calibration.Base.Global;
 using GARDENOR.Calibration.TestProcess.CalibrationProcess;
 using GARDENOR.MaxSign.HAL.Interface;
 using GARDENOR.MaxSign.HAL.Interface.Common;
+using GARDENOR.MaxSign.HAL.Interface.ErrorCode;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -66,6 +67,7 @@ namespace GARDENOR.Calibration.Tests
         {
             ReturnInfo result = Execute(new LyraConfig());
             Assert.False(result.IsSuccess);
+            Assert.Equal(ErrorCodeKind.Failure, result.ErrorCode);
             Assert.Equal(result.Exception.Message, result.Message);
             Assert.Empty(Files);
             Assert.Throws<ArgumentException>(() => Execute(new OtherConfig()));

@@ -66,9 +66,7 @@ namespace GARDENOR.Calibration.TestProcess.CalibrationProcess.Lyra
                 catch (Exception ex)
                 {
                     LogHelper.DebugUpper(ex, LogDisplay.ToUser);
-                    // The error code stays Success even on failure; callers must read the boolean
-                    // flag.
-                    result = new ReturnInfo(false, ErrorCodeKind.Success, ex.Message, ex);
+                    result = new ReturnInfo(false, ErrorCodeKind.Failure, ex.Message, ex);
                 }
                 return result;
             }

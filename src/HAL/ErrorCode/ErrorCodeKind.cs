@@ -5,6 +5,7 @@ namespace GARDENOR.MaxSign.HAL.Interface.ErrorCode
     /// </summary>
     public enum ErrorCodeKind
     {
-        Success
+        Success,
+        Failure
     }
 }
