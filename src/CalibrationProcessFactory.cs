@@ -19,7 +19,7 @@ namespace GARDENOR.Calibration.TestProcess.CalibrationProcess
         {
             // Stays null when no class matches the id, so callers must check the result.
             ICalibrationProcess result = null;
-            Type type = GARDENOR.Calibration.Base.Model.ProjectInfoAttribute.GetMatchedClassType<ICalibrationProcess>(projectId);
+            Type type = ProjectInfoAttribute.GetMatchedClassType<ICalibrationProcess>(projectId);
             if (type != null)
             {
                 result = Activator.CreateInstance(type) as ICalibrationProcess;
